@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class charTouechedUpPart : MonoBehaviour
+{ public void  Start (){
+ 
+ 
+
+ }
+ 
+ public void  Update (){
+
+ }
+ 
+ /// <summary>
+ /// Landing on this part cancels the player's shared horizontal speed.
+ /// </summary>
+ public void OnCollisionEnter(Collision collision) {
+ 
+ if(collision.gameObject.name == "character")
+ {
+charControlls.speed_of_char = 0;
+ }
+}
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class stop : MonoBehaviour
+{
+	public GameObject go;
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void OnMouseDown()
+	{
+		// The tutorial speed is cleared, but the velocity is set from the main character's speed
+		// value.
+		charCTutorial.speed_of_char=0;
+		Vector3 velocity = go.GetComponent<Rigidbody>().velocity;
+		velocity.z = charControlls.speed_of_char;
+		go.GetComponent<Rigidbody>().velocity = velocity;
+	}
+}
