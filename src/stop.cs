@@ -16,11 +16,10 @@ public class stop : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		// The tutorial speed is cleared, but the velocity is set from the main character's speed
-		// value.
+		// The tutorial speed is cleared and the velocity is set from it.
 		charCTutorial.speed_of_char=0;
 		Vector3 velocity = go.GetComponent<Rigidbody>().velocity;
-		velocity.z = charControlls.speed_of_char;
+		velocity.z = charCTutorial.speed_of_char;
 		go.GetComponent<Rigidbody>().velocity = velocity;
 	}
 }
