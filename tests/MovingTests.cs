@@ -85,4 +85,89 @@ public class MovingTests
 		Frame(0.1f);
 		Assert.Equal(new Vector3(0, 10, 0), Velocity(controls));
 	}
+
+	[Fact]
+	public void CharacterRunsOnAxisAndKeysAndJumpsOnlyFromASurface()
+	{
+		Build.NewGame();
+		charControlls controls = Build.Script<charControlls>("character");
+		Frame(0.1f);
+		SetAxis("Horizontal", 1);
+		Frame(0.1f);
+		Assert.Equal(5, Velocity(controls).z);
+		SetAxis("Horizontal", 0.5f);
+		Frame(0.1f);
+		Assert.Equal(2, Velocity(controls).z);
+		SetAxis("Horizontal", 0);
+		Press("e");
+		Frame(0.1f);
+		Assert.Equal(5, Velocity(controls).z);
+		Release("e");
+		Press("q");
+		Frame(0.1f);
+		Assert.Equal(-5, Velocity(controls).z);
+		Release("q");
+		inventory_logic.speed_active = 1;
+		Press("e");
+		Press("w");
+		Frame(0.1f);
+		Assert.Equal(0, Velocity(controls).z);
+		Release("w");
+		Frame(0.1f);
+		Assert.Equal(10, Velocity(controls).z);
+		SetAxis("Jump", 1);
+		Frame(0.1f);
+		Assert.Equal(0, Velocity(controls).y);
+		Touch(controls.gameObject, new GameObject("platform"));
+		Frame(0.1f);
+		Assert.Equal(10, Velocity(controls).y);
+		controls.rigidbody.velocity = new Vector3();
+		SetAxis("Jump", 0);
+		Press("space");
+		Frame(0.1f);
+		Assert.Equal(0, Velocity(controls).y);
+		Touch(controls.gameObject, new GameObject("gem platform"));
+		Frame(0.1f);
+		Assert.Equal(10, Velocity(controls).y);
+	}
+
+	[Fact]
+	public void TouchButtonsMoveTheCharacterAndTheZombie()
+	{
+		Build.NewGame();
+		charControlls controls = Build.Script<charControlls>("character");
+		GameObject character = controls.gameObject;
+		ForwardButton forward = Build.Script<ForwardButton>();
+		BackwardButton backward = Build.Script<BackwardButton>();
+		HaltCharacterTouch halt = Build.Script<HaltCharacterTouch>();
+		ZombieJumpTrigger jump = Build.Script<ZombieJumpTrigger>();
+		forward.go = backward.go = halt.go = jump.go = character;
+		Frame(0.1f);
+		changeDAYNIGHT.ZOMBIES_ACTIVE = 1;
+		forward.gameObject.SendMessage("OnPointerDown");
+		Frame(0.1f);
+		Assert.Equal(5, character.rigidbody.velocity.z);
+		Assert.Equal(5.1f, zombieMovment.speed_of_char);
+		forward.gameObject.SendMessage("OnPointerUp");
+		backward.gameObject.SendMessage("OnPointerDown");
+		Frame(0.1f);
+		Assert.Equal(-5, character.rigidbody.velocity.z);
+		Assert.Equal(7, zombieMovment.speed_of_char);
+		backward.gameObject.SendMessage("OnPointerUp");
+		Click(jump.gameObject);
+		Assert.Equal(0, character.rigidbody.velocity.y);
+		Assert.Equal(10, jump.zombie.rigidbody.velocity.y);
+		charControlls.true_jump = 1;
+		Click(jump.gameObject);
+		Assert.Equal(10, character.rigidbody.velocity.y);
+		Click(halt.gameObject);
+		Assert.Equal(new Vector3(0, 10, 0), character.rigidbody.velocity);
+		charControlls.speed_of_char = 5;
+		Touch(character, Build.Script<charTouechedUpPart>().gameObject);
+		Assert.Equal(0, charControlls.speed_of_char);
+		BouncePad bounce = Build.Script<BouncePad>();
+		bounce.character_ = character;
+		Touch(character, bounce.gameObject);
+		Assert.Equal(25, character.rigidbody.velocity.y);
+	}
 }
