@@ -12,6 +12,7 @@ public class HudTests
 		Build.Script<health_controller>("character");
 		pause_controller pause = Build.Script<pause_controller>();
 		close_pause close = Build.Script<close_pause>();
+		pause.pause_ui.SetActive(false);
 		Frame(0.5f);
 		inventory_controller.inventory_keeper = 1;
 		Click(pause.gameObject);

@@ -87,6 +87,10 @@ public class MenuTests
 		movment moving = Build.Script<movment>();
 		@continue back = Build.Script<@continue>();
 		tutorial steps = Build.Script<tutorial>();
+		foreach (GameObject shown in new[] { help.Panel1, mainHelp.Panel1, moving.Panel3, moving.Panel4, back.Panel1, steps.Step2Panel })
+		{
+			shown.SetActive(false);
+		}
 		Frame(0.1f);
 		Click(help.gameObject);
 		Click(mainHelp.gameObject);

@@ -46,6 +46,7 @@ public class MovingTests
 		stop stop = Build.Script<stop>();
 		left.go = right.go = jump.go = stop.go = character;
 		Build.Script<setGravity>();
+		Physics.gravity = new Vector3(0, -370, 0);
 		Frame(0.1f);
 		Assert.Equal(-9.81f, Physics.gravity.y);
 		left.gameObject.SendMessage("OnPointerDown");

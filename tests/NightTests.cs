@@ -10,6 +10,7 @@ public class NightTests
 		Build.NewGame();
 		changeDAYNIGHT cycle = Build.Script<changeDAYNIGHT>();
 		cycle.character_get.transform.position = new Vector3(0, 1, 20);
+		cycle.zombie_GUI.SetActive(false);
 		Frame(1);
 		Assert.Equal("Night comes in  59", cycle.display_time.text);
 		Assert.Equal(0.5f, cycle.lights_.light.intensity);
@@ -37,6 +38,8 @@ public class NightTests
 		zombieMovment zombie = Build.Script<zombieMovment>("zombie");
 		zombie.character_get.transform.position = new Vector3(0, 2, 30);
 		zombie.rigidbody.velocity = new Vector3(0, 0, 3);
+		zombie.character_died.SetActive(false);
+		zombie.res.SetActive(false);
 		Frame(0.1f);
 		Assert.Equal(3, zombie.rigidbody.velocity.z);
 		changeDAYNIGHT.ZOMBIES_ACTIVE = 1;
@@ -67,6 +70,7 @@ public class NightTests
 		deadly.character_get = deadly.gameObject;
 		deadly.transform.position = new Vector3(4, 5, 6);
 		deadly.character_died.SetActive(false);
+		deadly.restartGUITEXT.SetActive(false);
 		Touch(deadly.gameObject, new GameObject("platform"));
 		Assert.True(deadly.gameObject.activeSelf && deadly.disable_controll_panel.activeSelf);
 		Assert.False(deadly.character_died.activeSelf);
@@ -97,7 +101,8 @@ public class NightTests
 			Touch(cubeSwitch.gameObject, new GameObject("trigger cube"));
 			Assert.True(cannon.active_bull.activeSelf);
 			Assert.Equal(touch == 0, cannon.can.animation.IsPlaying("cannon bullet"));
-			Assert.Equal(touch == 0, trap.can.activeSelf && !trap.can1.activeSelf && cubeSwitch.Obstacle4.activeSelf);
+			Assert.Equal(touch == 0, trap.can.activeSelf && !trap.can1.activeSelf);
+			Assert.Equal(touch == 0, cubeSwitch.Obstacle4.activeSelf);
 			Assert.False(cubeSwitch.Obstacle1.activeSelf || cubeSwitch.Obstacle2.activeSelf || cubeSwitch.Obstacle3.activeSelf);
 			cannon.can.animation.Play("idle");
 			trap.can.SetActive(false);

@@ -45,6 +45,8 @@ public class PointsTests
 		onClick market = Build.Script<onClick>();
 		market_close close = Build.Script<market_close>();
 		gem_controller seller = Build.Script<gem_controller>();
+		detect.market.SetActive(false);
+		market.OpenPanel.SetActive(false);
 		Frame(0.1f);
 		Touch(detect.gameObject, new GameObject("gem platform"));
 		Assert.True(detect.market.activeSelf);
