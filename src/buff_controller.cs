@@ -90,8 +90,9 @@ public class buff_controller : MonoBehaviour {
 		if (inventory_logic.speed_active == 1 && speed_in_stock == 0) {
 			speed_in_stock = 1;
 			// With all three slots taken, op is 0 and no case matches, so the buff shows in no
-			// slot while its timer still runs.
+			// slot and frees none when it ends, while its timer still runs.
 			int op = checkForFreeSpace();
+			speed_buff_pos = op;
 			switch (op) {
 			case 1:
 				buff_1.sprite = speed_have;
@@ -147,6 +148,7 @@ public class buff_controller : MonoBehaviour {
 		if (inventory_logic.brick_braker_active == 1 && brick_braker_in_stock == 0) {
 			brick_braker_in_stock = 1;
 			int op = checkForFreeSpace();
+			brick_braker_buff_pos = op;
 			switch (op) {
 			case 1:
 				buff_1.sprite = brick_braker_have;
@@ -201,6 +203,7 @@ public class buff_controller : MonoBehaviour {
 		if (char_is_happy == 1 && char_is_happy_in_stock == 0) {
 			char_is_happy_in_stock = 1;
 			int op = checkForFreeSpace();
+			char_is_happy_buff_pos = op;
 			switch (op) {
 			case 1:
 				buff_1.sprite = char_is_happy_sprite;
@@ -243,6 +246,7 @@ public class buff_controller : MonoBehaviour {
 		if (lower_jump == 1 && lower_jump_in_stock == 0){
 			lower_jump_in_stock = 1;
 			int op = checkForFreeSpace();
+			lower_jump_buff_pos = op;
 			switch (op) {
 			case 1:
 				buff_1.sprite = lower_jump_sprite;
@@ -285,6 +289,7 @@ public class buff_controller : MonoBehaviour {
 		if (slow_movment == 1 && slow_movment_in_stock == 0) {
 			slow_movment_in_stock = 1;
 			int op = checkForFreeSpace();
+			slow_movment_buff_pos = op;
 			switch (op) {
 			case 1:
 				buff_1.sprite = slow_movment_sprite;

@@ -36,12 +36,13 @@ day_night_1 = 60;
 DayPhase = 1;
 // once makes the spawn happen on the first night frame only.
 once = 1;
+zombieGUITimer = 0;
 }
 }
 if(DayPhase == 1)
 {
 day_night_2 -= Time.deltaTime;
-// zombieGUITimer is never reset here, so the warning shows only during the first night's first 2
+// zombieGUITimer restarts as each night begins, so the warning shows for each night's first 2
 // seconds.
 zombieGUITimer += Time.deltaTime;
 day_nightINT_2 = Mathf.RoundToInt(day_night_2);

@@ -13,13 +13,16 @@ public class charTouechedUpPart : MonoBehaviour
  }
  
  /// <summary>
- /// Landing on this part cancels the player's shared horizontal speed.
+ /// Landing on this part cancels the player's shared horizontal speed and its z velocity.
  /// </summary>
  public void OnCollisionEnter(Collision collision) {
  
  if(collision.gameObject.name == "character")
  {
 charControlls.speed_of_char = 0;
+Vector3 velocity = collision.gameObject.rigidbody.velocity;
+velocity.z = charControlls.speed_of_char;
+collision.gameObject.rigidbody.velocity = velocity;
  }
 }
 }
