@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class health_controller : MonoBehaviour
@@ -45,7 +44,7 @@ public class health_controller : MonoBehaviour
 			// and the number drift apart.
 			health_bar_image.rectTransform.anchorMax = new Vector2(current_max_anchor_x, (float) 1);
 		}
-		health_text.text = RuntimeServices.op_Addition(health, "%");
+		health_text.text = health + "%";
 		// This runs every frame while health stays at 1 or below, so the death swap repeats each
 		// frame.
 		if (health <= 1)	char_has_no_health();

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class inventory_logic : MonoBehaviour
@@ -131,7 +130,7 @@ public class inventory_logic : MonoBehaviour
 		if(apple!=0) 
 		{
 			apple--;
-			apple_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, apple), "x");
+			apple_text.text = apple + "x";
 			if(apple==0)apple_button.image.sprite=apple_empty;
 			// Food caps health at 100 and sets the bar to full width; otherwise the bar grows by
 			// 0.01 per health point, so 15 health is 0.15.
@@ -153,7 +152,7 @@ public class inventory_logic : MonoBehaviour
 		if(water!=0) 
 		{
 			water--;
-			water_text.text  = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, water), "x");
+			water_text.text  = water + "x";
 			if(water==0)water_button.image.sprite=water_empty;
 			if (health_controller.health + 10 > 100)
 			{
@@ -176,7 +175,7 @@ public class inventory_logic : MonoBehaviour
 		if(pig!=0) 
 		{
 			pig--;
-			pig_text.text  = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, pig), "x");
+			pig_text.text  = pig + "x";
 			if(pig==0)pig_button.image.sprite=pig_empty;
 			if(health_controller.health+35>100)
 			{
@@ -199,7 +198,7 @@ public class inventory_logic : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(collision.gameObject);
 			water++;
-			water_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, water), "x");
+			water_text.text = water + "x";
 			// Any pickup swaps the button to its "have" sprite, since the count is then at least
 			// one.
 			water_button.image.sprite = water_have;
@@ -208,14 +207,14 @@ public class inventory_logic : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(collision.gameObject);
 			apple++;
-			apple_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, apple), "x");
+			apple_text.text = apple + "x";
 			apple_button.image.sprite= apple_have;
 		}
 		if (collision.gameObject.name == "pig_object")
 		{
 			UnityEngine.Object.Destroy(collision.gameObject);
 			pig++;
-			pig_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, pig), "x");
+			pig_text.text = pig + "x";
 			pig_button.image.sprite = pig_have;
 		}
 		if (collision.gameObject.name == "brick_braker_object")
