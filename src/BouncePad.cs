@@ -15,9 +15,8 @@ public class BouncePad : MonoBehaviour {
 		if (collision.gameObject.name == "character") {
 			// Only the vertical velocity is replaced, so horizontal motion carries through the
 			// bounce.
-			int num = 25;
 			Vector3 velocity = character_.rigidbody.velocity;
-			velocity.y = num;
+			velocity.y = 25;
 			character_.rigidbody.velocity = velocity;
 		}
 	}

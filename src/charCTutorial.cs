@@ -28,25 +28,22 @@ public class charCTutorial : MonoBehaviour {
 		if(Input.GetKeyDown("e"))
 		{
 			speed_of_char = 185;
-			float y = speed_of_char;
 			Vector3 velocity = this.rigidbody.velocity;
-			velocity.z = y;
+			velocity.z = speed_of_char;
 			this.rigidbody.velocity = velocity;
 		}
 		if(Input.GetKeyDown("q"))
 		{
 			speed_of_char = -185;
-			float y = speed_of_char;
 			Vector3 velocity = this.rigidbody.velocity;
-			velocity.z = y;
+			velocity.z = speed_of_char;
 			this.rigidbody.velocity = velocity;
 		}
 		if(Input.GetKeyDown("w"))
 		{
 			speed_of_char = 0;
-			float y = speed_of_char;
 			Vector3 velocity = this.rigidbody.velocity;
-			velocity.z = y;
+			velocity.z = speed_of_char;
 			this.rigidbody.velocity = velocity;
 		}
 		// A jump needs true_jump at 1 and sets it to 0. It becomes 1 again only on touching z,
@@ -54,9 +51,8 @@ public class charCTutorial : MonoBehaviour {
 		if(Input.GetKeyDown("space") && true_jump == 1)
 		{
 			this.animation.Play("character animation 1");
-			int y = 370;
 			Vector3 velocity = this.rigidbody.velocity;
-			velocity.y = y;
+			velocity.y = 370;
 			this.rigidbody.velocity = velocity;
 			true_jump = 0;
 		}

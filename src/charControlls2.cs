@@ -27,22 +27,20 @@ animation.Play("character animation 1");
 Timer = 0;
 }
 Vector3 velocity;
-// Forward speed here uses locals and never updates the static speed_of_char.
+// Forward speed here is set on the velocity alone and never updates the static speed_of_char.
 if(Input.GetKeyDown("e"))
 	{
 if(normal_or_boost == 0)
 {
-	 var speed_of_char2 = 5;
 	 velocity = rigidbody.velocity;
-	 velocity.z = speed_of_char2;
+	 velocity.z = 5;
 	 rigidbody.velocity = velocity;
 }
 else
 {
 	
-var speed_of_char3 = 10;
 	 velocity = rigidbody.velocity;
-	 velocity.z = speed_of_char3;
+	 velocity.z = 10;
 	 rigidbody.velocity = velocity;
 }	 
 

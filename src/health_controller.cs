@@ -35,14 +35,14 @@ public class health_controller : MonoBehaviour
 		time = time + Time.deltaTime;
 		// Every frame adds its delta to time; once more than 2 seconds have gathered, health drops
 		// by one and the bar shrinks by 0.01, so 100 health lasts roughly 200 seconds.
-		if ( ! (time <= 2) )
+		if (time > 2)
 		{
 			time = 0;
 			health--;
 			current_max_anchor_x = current_max_anchor_x - 0.01F;
 			// The bar width is stored apart from health, so both must change together or the bar
 			// and the number drift apart.
-			health_bar_image.rectTransform.anchorMax = new Vector2(current_max_anchor_x, (float) 1);
+			health_bar_image.rectTransform.anchorMax = new Vector2(current_max_anchor_x, 1);
 		}
 		health_text.text = health + "%";
 		// This runs every frame while health stays at 1 or below, so the death swap repeats each
@@ -87,11 +87,7 @@ public class health_controller : MonoBehaviour
 		z = character_get.transform.position.z;
 		Vector3 position = character_died.transform.position;
 		position.x = x;
-		character_died.transform.position = position;
-		position = character_died.transform.position;
 		position.y = y;
-		character_died.transform.position = position;
-		position = character_died.transform.position;
 		position.z = z;
 		character_died.transform.position = position;
 		character_get.SetActive(false);

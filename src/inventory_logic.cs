@@ -55,20 +55,20 @@ public class inventory_logic : MonoBehaviour
 	public virtual void Start()
 	{
 		water = 0;
-		water_button.onClick.AddListener(new UnityEngine.Events.UnityAction(this.water_click));
+		water_button.onClick.AddListener(water_click);
 		apple = 0;
-		apple_button.onClick.AddListener(new UnityEngine.Events.UnityAction(this.apple_click));
+		apple_button.onClick.AddListener(apple_click);
 		pig = 0;
-		pig_button.onClick.AddListener(new UnityEngine.Events.UnityAction(this.pig_click));
+		pig_button.onClick.AddListener(pig_click);
 		brick_braker = 0;
 		brick_braker_active = 0;
-		brick_braker_button.onClick.AddListener(new UnityEngine.Events.UnityAction(this.brick_braker_click));
+		brick_braker_button.onClick.AddListener(brick_braker_click);
 		speed = 0;
 		speed_active = 0;
-		speed_button.onClick.AddListener(new UnityEngine.Events.UnityAction(this.speed_click));
+		speed_button.onClick.AddListener(speed_click);
 		weight = 0;
 		weight_active = 0;
-		weight_button.onClick.AddListener(new UnityEngine.Events.UnityAction(this.weight_click));
+		weight_button.onClick.AddListener(weight_click);
 	}
 	
 	public virtual void Update()
