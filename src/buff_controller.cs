@@ -89,11 +89,11 @@ public class buff_controller : MonoBehaviour {
 		// speed_in_stock stops the buff from claiming a second slot while the flag stays 1.
 		if (inventory_logic.speed_active == 1 && speed_in_stock == 0) {
 			speed_in_stock = 1;
-			// With all three slots taken, op is 0 and no case matches, so the buff shows in no
-			// slot and frees none when it ends, while its timer still runs.
-			int op = checkForFreeSpace();
-			speed_buff_pos = op;
-			switch (op) {
+			// With all three slots taken, free_slot is 0 and no case matches, so the buff shows in
+			// no slot and frees none when it ends, while its timer still runs.
+			int free_slot = checkForFreeSpace();
+			speed_buff_pos = free_slot;
+			switch (free_slot) {
 			case 1:
 				buff_1.sprite = speed_have;
 				buff_1_available = 0;
@@ -119,8 +119,7 @@ public class buff_controller : MonoBehaviour {
 				inventory_logic.speed_active = 0;
 				speed_time = 0;
 				speed_in_stock = 0;
-				int kop = speed_buff_pos;
-				switch (kop) {
+				switch (speed_buff_pos) {
 				case 1:
 					buff_1.sprite = speed_empty;
 					buff_1_available = 1;
@@ -147,9 +146,9 @@ public class buff_controller : MonoBehaviour {
 	{
 		if (inventory_logic.brick_braker_active == 1 && brick_braker_in_stock == 0) {
 			brick_braker_in_stock = 1;
-			int op = checkForFreeSpace();
-			brick_braker_buff_pos = op;
-			switch (op) {
+			int free_slot = checkForFreeSpace();
+			brick_braker_buff_pos = free_slot;
+			switch (free_slot) {
 			case 1:
 				buff_1.sprite = brick_braker_have;
 				buff_1_available = 0;
@@ -173,8 +172,7 @@ public class buff_controller : MonoBehaviour {
 				inventory_logic.brick_braker_active = 0;
 				brick_braker_time = 0;
 				brick_braker_in_stock = 0;
-				int kop = brick_braker_buff_pos;
-				switch (kop) {
+				switch (brick_braker_buff_pos) {
 				case 1:
 					buff_1.sprite = brick_braker_empty;
 					buff_1_available = 1;
@@ -202,9 +200,9 @@ public class buff_controller : MonoBehaviour {
 	{
 		if (char_is_happy == 1 && char_is_happy_in_stock == 0) {
 			char_is_happy_in_stock = 1;
-			int op = checkForFreeSpace();
-			char_is_happy_buff_pos = op;
-			switch (op) {
+			int free_slot = checkForFreeSpace();
+			char_is_happy_buff_pos = free_slot;
+			switch (free_slot) {
 			case 1:
 				buff_1.sprite = char_is_happy_sprite;
 				buff_1_available = 0;
@@ -224,8 +222,7 @@ public class buff_controller : MonoBehaviour {
 		}
 		if (char_is_happy == 0 && char_is_happy_in_stock == 1) {
 			char_is_happy_in_stock = 0;
-			int op = char_is_happy_buff_pos;
-			switch (op) {
+			switch (char_is_happy_buff_pos) {
 			case 1:
 				buff_1.sprite = char_is_happy_sprite_empty;
 				buff_1_available = 1;
@@ -245,9 +242,9 @@ public class buff_controller : MonoBehaviour {
 	{
 		if (lower_jump == 1 && lower_jump_in_stock == 0){
 			lower_jump_in_stock = 1;
-			int op = checkForFreeSpace();
-			lower_jump_buff_pos = op;
-			switch (op) {
+			int free_slot = checkForFreeSpace();
+			lower_jump_buff_pos = free_slot;
+			switch (free_slot) {
 			case 1:
 				buff_1.sprite = lower_jump_sprite;
 				lower_jump_buff_pos = 1;
@@ -267,8 +264,7 @@ public class buff_controller : MonoBehaviour {
 		}
 		if (lower_jump == 0 && lower_jump_in_stock == 1){
 			lower_jump_in_stock = 0;
-			int op = lower_jump_buff_pos;
-			switch (op) {
+			switch (lower_jump_buff_pos) {
 			case 1:
 				buff_1.sprite = lower_jump_sprite_empty;
 				buff_1_available = 1;
@@ -288,9 +284,9 @@ public class buff_controller : MonoBehaviour {
 	{
 		if (slow_movment == 1 && slow_movment_in_stock == 0) {
 			slow_movment_in_stock = 1;
-			int op = checkForFreeSpace();
-			slow_movment_buff_pos = op;
-			switch (op) {
+			int free_slot = checkForFreeSpace();
+			slow_movment_buff_pos = free_slot;
+			switch (free_slot) {
 			case 1:
 				buff_1.sprite = slow_movment_sprite;
 				slow_movment_buff_pos = 1;
@@ -310,8 +306,7 @@ public class buff_controller : MonoBehaviour {
 		}
 		if (slow_movment == 0 && slow_movment_in_stock == 1) {
 			slow_movment_in_stock = 0;
-			int op = slow_movment_buff_pos;
-			switch (op) {
+			switch (slow_movment_buff_pos) {
 			case 1:
 				buff_1.sprite = slow_movment_sprite_empty;
 				buff_1_available = 1;

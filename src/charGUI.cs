@@ -8,17 +8,16 @@ public class charGUI : MonoBehaviour
  /// unchanged.
  /// </summary>
  public void  Start (){
-int char_;
-char_ = char1.which_character;
-if(char_ == 1)
+int selectedCharacter = char1.which_character;
+if(selectedCharacter == 1)
 {
 	TargetGui.guiTexture.texture = CharacterTexture1;
 }
-else if(char_ == 2)
+else if(selectedCharacter == 2)
 {
 TargetGui.guiTexture.texture = CharacterTexture2;
 }
-else if(char_ == 3)
+else if(selectedCharacter == 3)
 {
 TargetGui.guiTexture.texture = CharacterTexture3;
 }

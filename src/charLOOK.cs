@@ -8,17 +8,16 @@ public class charLOOK : MonoBehaviour
  /// </summary>
  public void  Start (){
 
-int _char;
-_char = char1.which_character;
-if(_char == 1)
+int selectedCharacter = char1.which_character;
+if(selectedCharacter == 1)
 {
 	TargetRenderer.renderer.material = CharacterMaterial1;
 }
-else if (_char == 2)
+else if (selectedCharacter == 2)
 {
 	TargetRenderer.renderer.material = CharacterMaterial2;
 }
-else if(_char == 3)
+else if(selectedCharacter == 3)
 {
 	TargetRenderer.renderer.material = CharacterMaterial3;
 }

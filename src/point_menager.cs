@@ -8,7 +8,7 @@ public class point_menager : MonoBehaviour {
 	[NonSerialized]
 	public static int points_var;
 	[NonSerialized]
-	public static int points_var_2;
+	public static int points_var_2_yellow;
 	[NonSerialized]
 	public static int points_var_2_green;
 	[NonSerialized]
@@ -34,12 +34,12 @@ public class point_menager : MonoBehaviour {
 	public virtual void OnCollisionEnter(Collision collision) {
 		if (collision.gameObject.name == "point yellow") {
 			points_var += 10;
-			points_var_2++;
+			points_var_2_yellow++;
 			// The counter must pass 10, so the bonus lands on the eleventh pickup of a colour;
 			// eleven yellows give 11 * 10 + 25 = 135.
-			if (points_var_2 > 10) {
+			if (points_var_2_yellow > 10) {
 				points_var += 25;
-				points_var_2 = 0;
+				points_var_2_yellow = 0;
 			}
 			points_text.text = "" + points_var + "";
 		}
