@@ -97,17 +97,14 @@ public class buff_controller : MonoBehaviour {
 			case 1:
 				buff_1.sprite = speed_have;
 				buff_1_available = 0;
-				speed_buff_pos = 1;
 				break;
 			case 2:
 				buff_2.sprite = speed_have;
 				buff_2_available = 0;
-				speed_buff_pos = 2;
 				break;
 			case 3:
 				buff_3.sprite = speed_have;
 				buff_3_available = 0;
-				speed_buff_pos = 3;
 				break;
 			}
 		}
@@ -152,17 +149,14 @@ public class buff_controller : MonoBehaviour {
 			case 1:
 				buff_1.sprite = brick_braker_have;
 				buff_1_available = 0;
-				brick_braker_buff_pos = 1;
 				break;
 			case 2:
 				buff_2.sprite = brick_braker_have;
 				buff_2_available = 0;
-				brick_braker_buff_pos = 2;
 				break;
 			case 3:
 				buff_3.sprite = brick_braker_have;
 				buff_3_available = 0;
-				brick_braker_buff_pos = 3;
 				break;
 			}
 		}
@@ -206,17 +200,14 @@ public class buff_controller : MonoBehaviour {
 			case 1:
 				buff_1.sprite = char_is_happy_sprite;
 				buff_1_available = 0;
-				char_is_happy_buff_pos = 1;
 				break;
 			case 2:
 				buff_2.sprite = char_is_happy_sprite;
 				buff_2_available = 0;
-				char_is_happy_buff_pos = 2;
 				break;
 			case 3:
 				buff_3.sprite = char_is_happy_sprite;
 				buff_3_available = 0;
-				char_is_happy_buff_pos = 3;
 				break;
 			}
 		}
@@ -247,17 +238,14 @@ public class buff_controller : MonoBehaviour {
 			switch (free_slot) {
 			case 1:
 				buff_1.sprite = lower_jump_sprite;
-				lower_jump_buff_pos = 1;
 				buff_1_available = 0;
 				break;
 			case 2:
 				buff_2.sprite = lower_jump_sprite;
-				lower_jump_buff_pos = 2;
 				buff_2_available = 0;
 				break;
 			case 3:
 				buff_3.sprite = lower_jump_sprite;
-				lower_jump_buff_pos = 3;
 				buff_3_available = 0;
 				break;
 			}
@@ -289,17 +277,14 @@ public class buff_controller : MonoBehaviour {
 			switch (free_slot) {
 			case 1:
 				buff_1.sprite = slow_movment_sprite;
-				slow_movment_buff_pos = 1;
 				buff_1_available = 0;
 				break;
 			case 2:
 				buff_2.sprite = slow_movment_sprite;
-				slow_movment_buff_pos = 2;
 				buff_2_available = 0;
 				break;
 			case 3:
 				buff_3.sprite = slow_movment_sprite;
-				slow_movment_buff_pos = 3;
 				buff_3_available = 0;
 				break;
 			}
